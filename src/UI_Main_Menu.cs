@@ -44,7 +44,7 @@ public class UI_Main_Menu : MonoBehaviour {
         Quit_Panel.SetActive(false);
 
         int lp=PlayerPrefs.GetInt("LevelsCleared");
-        for(int i=0;i<lp-1;i++)
+        for(int i=0;i<lp-1 && i<LockedLevels.Length;i++)
         {
             LockedLevels[i].SetActive(false);
         }
