@@ -32,7 +32,7 @@ public class Game_Play : MonoBehaviour {
         }
         else if(UI_Main_Menu.LevelNo>1)
         {
-            restart=PlayerPrefs.GetInt("LevelsCleared");
+            restart=UI_Main_Menu.LevelNo;
         }
 
         AdsManager.Instance.HideBanner();
