@@ -122,16 +122,16 @@ public static class Host
         foreach(var handler in new[]{"Back", "Next", "Previous"}) Add_Button(handler, selection, menu);
         menu.Levels=new GameObject[3];
         menu.LockedLevels=new GameObject[Level_Count-1];
+        for(int page=0; page<menu.Levels.Length; page++)
+        {
+            menu.Levels[page]=Make("Page_"+(page+1), selection);
+            menu.Levels[page].SetActive(page==0);
+        }
         for(int level=1; level<=Level_Count; level++)
         {
-            int page=(level-1)/5;
-            if(menu.Levels[page]==null)
-            {
-                menu.Levels[page]=Make("Page_"+(page+1), selection);
-                menu.Levels[page].SetActive(page==0);
-            }
-            var button=Add_Button("Level_"+level, menu.Levels[page], menu);
-            if(level>1) button.Cover=menu.LockedLevels[level-2]=Make("Lock_"+level, menu.Levels[page]);
+            var page=menu.Levels[(level-1)/5];
+            var button=Add_Button("Level_"+level, page, menu);
+            if(level>1) button.Cover=menu.LockedLevels[level-2]=Make("Lock_"+level, page);
         }
         Make("Loading_Panel", null);
         var quit=Make("Quit_Panel", null);
