@@ -52,7 +52,7 @@ public class Game_Play : MonoBehaviour {
             StartCoroutine(LevelComplete_Cor());
         }
 
-        if(Levels_Activator.Bullets_Ad==1)
+        if(Levels_Activator.Bullets_Ad==1 && Levels_Activator.Bottles_Damaged>0)
         {
             Levels_Activator.BulletsEnd_Bool=true;
             StartCoroutine(LevelFail_Cor());
@@ -92,7 +92,7 @@ public class Game_Play : MonoBehaviour {
 
     public void Next_Func()
     {
-        if(PlayerPrefs.GetInt("LevelsCleared")>UI_Main_Menu.LevelNo)
+        if(PlayerPrefs.GetInt("LevelsCleared")>UI_Main_Menu.LevelNo && UI_Main_Menu.LevelNo<15)
         {
             UI_Main_Menu.LevelNo=UI_Main_Menu.LevelNo+1;
         }
@@ -117,7 +117,11 @@ public class Game_Play : MonoBehaviour {
         {
             if(PlayerPrefs.GetInt("LevelsCleared")<=UI_Main_Menu.LevelNo)
             {
-                PlayerPrefs.SetInt("LevelsCleared",UI_Main_Menu.LevelNo=UI_Main_Menu.LevelNo+1);
+                PlayerPrefs.SetInt("LevelsCleared",UI_Main_Menu.LevelNo+1);
+                if(UI_Main_Menu.LevelNo<15)
+                {
+                    UI_Main_Menu.LevelNo=UI_Main_Menu.LevelNo+1;
+                }
                 
                 PlayerPrefs.Save();
             }

@@ -40,6 +40,10 @@ public class Level_Timer : MonoBehaviour
     void Update()
     {
         Start_Time -= Time.deltaTime;
+        if (Start_Time < 0)
+        {
+            Start_Time = 0;
+        }
         var minutes = (int)Start_Time / 60;
         var seconds = (int)Start_Time % 60;
         string minutesString = minutes.ToString("00");

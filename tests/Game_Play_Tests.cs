@@ -56,6 +56,15 @@ public class Game_Play_Tests
     }
 
     [Fact]
+    public void A_level_won_with_the_last_bullet_does_not_also_fail()
+    {
+        var (_, states)=Session.Run(1, 1, Enumerable.Repeat("fire", 6).Concat(Session.Shoot(3, "wait 1.5")).ToArray());
+        Assert.Contains("Bullets_Left=00", states[^1]);
+        Assert.Contains("LevelComplete_Panel", states[^1]);
+        Assert.DoesNotContain("LevelFail_Panel", states[^1]);
+    }
+
+    [Fact]
     public void The_last_bullet_fired_with_bottles_left_fails_the_level()
     {
         var (printed, states)=Session.Run(1, 1, Enumerable.Repeat("fire", 9).Append("wait 1.1").ToArray());
@@ -112,6 +121,14 @@ public class Game_Play_Tests
 
         (_, states)=Session.Run(5, 1, Session.Shoot(3, "wait 1.5", "click Next_Func", "wait 0.1"));
         Assert.Contains("Level_2", states[^1]);
+
+        for(int cleared=15; cleared<=16; cleared++)
+        {
+            (_, states)=Session.Run(cleared, 15, Session.Shoot(12, "wait 1.5", "click Next_Func", "wait 0.1"));
+            Assert.Contains("Level_15", states[^1]);
+            Assert.Contains("Bottles_Left=12", states[^1]);
+            Assert.Contains("LevelsCleared 16", states[^1]);
+        }
     }
 
     [Fact]
