@@ -45,14 +45,14 @@ public class Game_Play : MonoBehaviour {
     {
 
         GameObject.Find("Bullets_Left").transform.gameObject.GetComponent<Text>().text=Levels_Activator.Total_Bullets.ToString("00");
-        GameObject.Find("Bottles_Left").transform.gameObject.GetComponent<Text>().text=(Levels_Activator.Bottles_Damaged).ToString("00");
+        GameObject.Find("Bottles_Left").transform.gameObject.GetComponent<Text>().text=Levels_Activator.Bottles_Left.ToString("00");
 
         if(Levels_Activator.LevelComplete_Bool==true)
         {
             StartCoroutine(LevelComplete_Cor());
         }
 
-        if(Levels_Activator.Bullets_Ad==1 && Levels_Activator.Bottles_Damaged>0)
+        if(Levels_Activator.Bullets_Ad==1 && Levels_Activator.Bottles_Left>0)
         {
             Levels_Activator.BulletsEnd_Bool=true;
             StartCoroutine(LevelFail_Cor());

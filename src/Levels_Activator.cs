@@ -5,7 +5,7 @@ public class Levels_Activator : MonoBehaviour {
     public GameObject[] Enviroment;
     public  WeaponBehavior Total_Ammo;
     public static int Total_Bottles;
-    public static int Bottles_Damaged;
+    public static int Bottles_Left;
     public static int Total_Bullets=8;
     public static int Bullets_Ad;
     public static bool LevelComplete_Bool;
@@ -40,7 +40,7 @@ public class Levels_Activator : MonoBehaviour {
             Total_Ammo.ammo=0;
             Total_Ammo.bulletsLeft=9;
             Total_Bottles=3;
-            Bottles_Damaged=Total_Bottles;
+            Bottles_Left=Total_Bottles;
             Total_Bullets=(Total_Ammo.ammo + Total_Ammo.bulletsLeft);
         }
         else if(UI_Main_Menu.LevelNo==2)
@@ -53,7 +53,7 @@ public class Levels_Activator : MonoBehaviour {
             Total_Ammo.ammo=2;
             Total_Ammo.bulletsLeft=10;
             Total_Bottles=6;
-            Bottles_Damaged=Total_Bottles;
+            Bottles_Left=Total_Bottles;
             Total_Bullets=(Total_Ammo.ammo + Total_Ammo.bulletsLeft);
         }
         else if(UI_Main_Menu.LevelNo==3)
@@ -66,7 +66,7 @@ public class Levels_Activator : MonoBehaviour {
             Total_Ammo.ammo=0;
             Total_Ammo.bulletsLeft=8;
             Total_Bottles=4;
-            Bottles_Damaged=Total_Bottles;
+            Bottles_Left=Total_Bottles;
             Total_Bullets=(Total_Ammo.ammo + Total_Ammo.bulletsLeft);
         }
         else if(UI_Main_Menu.LevelNo==4)
@@ -76,7 +76,7 @@ public class Levels_Activator : MonoBehaviour {
             Total_Ammo.ammo=8;
             Total_Ammo.bulletsLeft=10;
             Total_Bottles=9;
-            Bottles_Damaged=Total_Bottles;
+            Bottles_Left=Total_Bottles;
             Total_Bullets=(Total_Ammo.ammo + Total_Ammo.bulletsLeft);
         }
         else if(UI_Main_Menu.LevelNo==5)
@@ -86,7 +86,7 @@ public class Levels_Activator : MonoBehaviour {
             Total_Ammo.ammo=10;
             Total_Ammo.bulletsLeft=10;
             Total_Bottles=10;
-            Bottles_Damaged=Total_Bottles;
+            Bottles_Left=Total_Bottles;
             Total_Bullets=(Total_Ammo.ammo + Total_Ammo.bulletsLeft);
         }
         else if(UI_Main_Menu.LevelNo==6)
@@ -96,7 +96,7 @@ public class Levels_Activator : MonoBehaviour {
             Total_Ammo.ammo=5;
             Total_Ammo.bulletsLeft=10;
             Total_Bottles=9;
-            Bottles_Damaged=Total_Bottles;
+            Bottles_Left=Total_Bottles;
             Total_Bullets=(Total_Ammo.ammo + Total_Ammo.bulletsLeft);
         }
         else if(UI_Main_Menu.LevelNo==7)
@@ -107,7 +107,7 @@ public class Levels_Activator : MonoBehaviour {
             Total_Ammo.ammo=0;;
             Total_Ammo.bulletsLeft=8;
             Total_Bottles=6;
-            Bottles_Damaged=Total_Bottles;
+            Bottles_Left=Total_Bottles;
             Total_Bullets=(Total_Ammo.ammo + Total_Ammo.bulletsLeft);
         }
         else if(UI_Main_Menu.LevelNo==8)
@@ -120,7 +120,7 @@ public class Levels_Activator : MonoBehaviour {
             Total_Ammo.ammo=0;
             Total_Ammo.bulletsLeft=8;
             Total_Bottles=4;
-            Bottles_Damaged=Total_Bottles;
+            Bottles_Left=Total_Bottles;
             Total_Bullets=(Total_Ammo.ammo + Total_Ammo.bulletsLeft);
         }
         else if(UI_Main_Menu.LevelNo==9)
@@ -130,7 +130,7 @@ public class Levels_Activator : MonoBehaviour {
             Total_Ammo.ammo=5;
             Total_Ammo.bulletsLeft=10;
             Total_Bottles=10;
-            Bottles_Damaged=Total_Bottles;
+            Bottles_Left=Total_Bottles;
             Total_Bullets=(Total_Ammo.ammo + Total_Ammo.bulletsLeft);
         }
         else if(UI_Main_Menu.LevelNo==10)
@@ -141,7 +141,7 @@ public class Levels_Activator : MonoBehaviour {
             Total_Ammo.ammo=10;
             Total_Ammo.bulletsLeft=10;
             Total_Bottles=10;
-            Bottles_Damaged=Total_Bottles;
+            Bottles_Left=Total_Bottles;
             Total_Bullets=(Total_Ammo.ammo + Total_Ammo.bulletsLeft);
         }
         else if(UI_Main_Menu.LevelNo==11)
@@ -154,7 +154,7 @@ public class Levels_Activator : MonoBehaviour {
             Total_Ammo.ammo=5;
             Total_Ammo.bulletsLeft=10;
             Total_Bottles=11;
-            Bottles_Damaged=Total_Bottles;
+            Bottles_Left=Total_Bottles;
             Total_Bullets=(Total_Ammo.ammo + Total_Ammo.bulletsLeft);
         }
         else if(UI_Main_Menu.LevelNo==12)
@@ -164,7 +164,7 @@ public class Levels_Activator : MonoBehaviour {
             Total_Ammo.ammo=6;
             Total_Ammo.bulletsLeft=10;
             Total_Bottles=14;
-            Bottles_Damaged=Total_Bottles;
+            Bottles_Left=Total_Bottles;
             Total_Bullets=(Total_Ammo.ammo + Total_Ammo.bulletsLeft);
         }
         else if(UI_Main_Menu.LevelNo==13)
@@ -176,7 +176,7 @@ public class Levels_Activator : MonoBehaviour {
             Total_Ammo.ammo=2;;
             Total_Ammo.bulletsLeft=10;
             Total_Bottles=8;
-            Bottles_Damaged=Total_Bottles;
+            Bottles_Left=Total_Bottles;
             Total_Bullets=(Total_Ammo.ammo + Total_Ammo.bulletsLeft);
         }
         else if(UI_Main_Menu.LevelNo==14)
@@ -187,7 +187,7 @@ public class Levels_Activator : MonoBehaviour {
 
             Total_Ammo.bulletsLeft=10;
             Total_Bottles=8;
-            Bottles_Damaged=Total_Bottles;
+            Bottles_Left=Total_Bottles;
             Total_Bullets=(Total_Ammo.ammo + Total_Ammo.bulletsLeft);
         }
         else if(UI_Main_Menu.LevelNo==15)
@@ -198,7 +198,7 @@ public class Levels_Activator : MonoBehaviour {
 
             Total_Ammo.bulletsLeft=10;
             Total_Bottles=12;
-            Bottles_Damaged=Total_Bottles;
+            Bottles_Left=Total_Bottles;
             Total_Bullets=(Total_Ammo.ammo + Total_Ammo.bulletsLeft);
         }
    
@@ -207,7 +207,7 @@ public class Levels_Activator : MonoBehaviour {
 	// Update is called once per frame
 	void Update ()
     {
-        if(Bottles_Damaged==0)
+        if(Bottles_Left==0)
         {
             LevelComplete_Bool=true;
         }
