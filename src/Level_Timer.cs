@@ -49,7 +49,7 @@ public class Level_Timer : MonoBehaviour
         string minutesString = minutes.ToString("00");
         string secondsString = seconds.ToString("00");
 
-        GameObject.Find("Level_Timer").transform.gameObject.GetComponent<UnityEngine.UI.Text>().text = (minutesString + ":" + secondsString);
+        GameObject.Find("Level_Timer").transform.gameObject.GetComponent<Text>().text = (minutesString + ":" + secondsString);
 
         if (Start_Time <= 0)
         {

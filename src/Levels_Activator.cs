@@ -14,7 +14,7 @@ public class Levels_Activator : MonoBehaviour {
 
 	void Start ()
     {
-        Bullets_Ad=0;;
+        Bullets_Ad=0;
         LevelComplete_Bool=false;
         LevelFail_Bool=false;
 	
@@ -104,7 +104,7 @@ public class Levels_Activator : MonoBehaviour {
             Bullets_Ad=0;
             Enviroment[2].SetActive(true);
             Enviroment[6].SetActive(true);
-            Total_Ammo.ammo=0;;
+            Total_Ammo.ammo=0;
             Total_Ammo.bulletsLeft=8;
             Total_Bottles=6;
             Bottles_Left=Total_Bottles;
@@ -173,7 +173,7 @@ public class Levels_Activator : MonoBehaviour {
             Enviroment[12].SetActive(true);
             Enviroment[8].SetActive(true);
             Enviroment[14].SetActive(true);
-            Total_Ammo.ammo=2;;
+            Total_Ammo.ammo=2;
             Total_Ammo.bulletsLeft=10;
             Total_Bottles=8;
             Bottles_Left=Total_Bottles;
