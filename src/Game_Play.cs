@@ -13,7 +13,7 @@ public class Game_Play : MonoBehaviour {
 
     void Awake()
     {
-        Screen.sleepTimeout=-1;
+        Screen.sleepTimeout=SleepTimeout.NeverSleep;
     }
 
     // Use this for initialization

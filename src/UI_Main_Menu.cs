@@ -22,7 +22,7 @@ public class UI_Main_Menu : MonoBehaviour {
 	// Use this for initialization
     void Awake()
     {
-        Screen.sleepTimeout=-1;
+        Screen.sleepTimeout=SleepTimeout.NeverSleep;
     }
 
     void Start()

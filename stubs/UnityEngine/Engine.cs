@@ -167,6 +167,11 @@ namespace UnityEngine
         public static int sleepTimeout;
     }
 
+    public static class SleepTimeout
+    {
+        public const int NeverSleep=-1;
+    }
+
     public static class AudioListener
     {
         public static float volume=1;
